@@ -12,9 +12,9 @@ namespace ProcessModel
             if (value == null)
                 return DependencyProperty.UnsetValue;
 
-            // True collapses the element and false shows it; a non-null value that is not a bool
+            // True shows the element and false collapses it; a non-null value that is not a bool
             // throws on the cast.
-            return (bool)value ? Visibility.Collapsed : Visibility.Visible;
+            return (bool)value ? Visibility.Visible : Visibility.Collapsed;
         }
     }
 }
